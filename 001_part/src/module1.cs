@@ -1,5 +1,7 @@
 using System.Runtime.InteropServices;
 using System;
+using IXVATRA;
+using Microsoft.VisualBasic;
 
 internal static class NativeMethods
 {
@@ -12,6 +14,9 @@ internal static class NativeMethods
 
 public class TestWrapper : IDisposable
 {
+    // The engine's shared expression context that the queries run in
+    private ISharedExpressionContext m_sec;
+
     public TestWrapper()
     {
     }
@@ -30,6 +35,44 @@ public class TestWrapper : IDisposable
         // Each successful Initialize must be matched by exactly one call here, made on the same
         // thread.
         NativeMethods.CoUninitialize();
+    }
+
+    /// <summary>
+    /// Starts a new, empty shared expression context of the engine; the queries that follow run in
+    /// it.
+    /// </summary>
+    public void CreateSharedExpressionContext()
+    {
+        m_sec = (ISharedExpressionContext)Interaction.CreateObject("IXVATRA.SharedExpressionContext");
+    }
+
+    /// <summary>
+    /// Runs a query in the shared expression context and returns its result. A query that the
+    /// engine fails returns an empty string and leaves the context as it was, so that a failed
+    /// assignment leaves its variable empty.
+    /// </summary>
+    public string ExecuteQueryInSEC(string query)
+    {
+        try
+        {
+            return m_sec.Execute(query);
+        }
+        catch (COMException)
+        {
+            return string.Empty;
+        }
+    }
+
+    /// <summary>
+    /// Loads an engine project, attaches it to the shared expression context and runs it there.
+    /// An abort of the engine throws with the engine's text.
+    /// </summary>
+    public void RunProjectInSEC(string projectFile)
+    {
+        IProject project = (IProject)Interaction.CreateObject("IXVATRA.Project");
+        project.Load(projectFile);
+        m_sec.AttachProject((Project)project);
+        project.Run(true);
     }
 
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

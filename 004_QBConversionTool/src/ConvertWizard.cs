@@ -102,6 +102,7 @@ namespace QBConversionTool
 
             if (installedQBVersionsCount > 0)
             {
+                new ErrorDialog(ErrorDialog.ErrorMessage.INITIAL_MESSAGE).ShowDialog();
                 WizardScreenID nextScreen = WizardScreenID.None;
                 nextScreen = GetNext(nextScreen);
 

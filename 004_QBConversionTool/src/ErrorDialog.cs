@@ -429,9 +429,10 @@ namespace QBConversionTool
 
             // The template folder is passed to explorer.exe, which opens a window on that folder.
             // The path is built the same way as in OPEN_SDK_SL and INITIAL_MESSAGE_SL, so all
-            // three must be changed together.
-            p.StartInfo.Arguments = Utilities.GetCommonDocumentsDir() +
-                "\\Intuit\\QuickBooks\\Company Files\\Conversion Tool Template Files\\";            
+            // three must be changed together. It is quoted, without its last backslash, so that
+            // the spaces in it and a quote after a backslash do not split or escape it.
+            p.StartInfo.Arguments = "\"" + (Utilities.GetCommonDocumentsDir() +
+                "\\Intuit\\QuickBooks\\Company Files\\Conversion Tool Template Files\\").TrimEnd('\\') + "\"";
 
             p.Start();
         }    

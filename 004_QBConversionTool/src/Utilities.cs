@@ -694,17 +694,24 @@ namespace QBConversionTool
 						File.SetAttributes(f.FullName, System.IO.FileAttributes.Normal);
 					}
 
-					DirectorySecurity sec = info.GetAccessControl();
-					// The access rule grants the current user delete and write rights on children
-					// before deleting the directory tree.
-					sec.AddAccessRule(
-					   new FileSystemAccessRule(System.Environment.UserName,
-					   FileSystemRights.DeleteSubdirectoriesAndFiles | FileSystemRights.WriteData |
-					   FileSystemRights.AppendData | FileSystemRights.WriteExtendedAttributes | FileSystemRights.WriteAttributes,
-					   InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.InheritOnly,
-					   AccessControlType.Allow));
+					try
+					{
+						DirectorySecurity sec = info.GetAccessControl();
+						// The access rule grants the current user delete and write rights on children
+						// before deleting the directory tree.
+						sec.AddAccessRule(
+						   new FileSystemAccessRule(System.Environment.UserName,
+						   FileSystemRights.DeleteSubdirectoriesAndFiles | FileSystemRights.WriteData |
+						   FileSystemRights.AppendData | FileSystemRights.WriteExtendedAttributes | FileSystemRights.WriteAttributes,
+						   InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.InheritOnly,
+						   AccessControlType.Allow));
 
-					info.SetAccessControl(sec);
+						info.SetAccessControl(sec);
+					}
+					catch (PlatformNotSupportedException)
+					{
+						// Mono keeps no access control lists; the file mode bits already allow the delete.
+					}
 
 					info.Delete(true);
 				}
@@ -931,8 +938,8 @@ namespace QBConversionTool
 						// delete the whole key created for the conversion.
 						if (data.ProExists) //restore the datapath and path to original, or else
 						{
-							rkey.SetValue("DataPath", data.SSConvertInfo.proDataPath);
-							rkey.SetValue("Path", data.SSConvertInfo.proPath);
+							rkey.SetValue("DataPath", data.ssConvertInfo.proDataPath);
+							rkey.SetValue("Path", data.ssConvertInfo.proPath);
 						}
 						else if (data.proUninstalled) //old reg key wasnt deleted, need to delete value to prevent problems
 						{
