@@ -59,7 +59,7 @@ public static class Installer
         {
             foreach (string entry in uninstall.GetSubKeyNames())
             {
-                if (entry.StartsWith(OWN_ENTRY))
+                if (entry.StartsWith(OWN_ENTRY, StringComparison.OrdinalIgnoreCase))
                 {
                     uninstall.DeleteSubKeyTree(entry);
                 }
