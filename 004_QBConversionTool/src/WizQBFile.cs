@@ -58,7 +58,10 @@ namespace QBConversionTool
 			}
 			if (Unsuitable(version))
 			{
-				new ErrorDialog(ErrorDialog.ErrorMessage.OAP_SS_ERROR).ShowDialog();
+				using (ErrorDialog error = new ErrorDialog(ErrorDialog.ErrorMessage.OAP_SS_ERROR))
+				{
+					error.ShowDialog();
+				}
 				return false;
 			}
 			data.TargetSystem = version;

@@ -20,6 +20,12 @@ namespace QBConversionTool
 		private System.Windows.Forms.Panel panelHeader;
 		private System.ComponentModel.Container components = null;
 
+		// The screens share their fonts. Under Mono a dialog keeps the screen that it was shown over
+		// as its owner and lays that screen out again when the dialog is finalized; fonts of the
+		// screen's own would by then be finalized too, and the finalizer thread would fail.
+		private static readonly System.Drawing.Font ScreenFont = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+		private static readonly System.Drawing.Font TitleFont = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+
 		public WizardScreen()
 		{
 			InitializeComponent();
@@ -88,7 +94,7 @@ namespace QBConversionTool
 			// 
 			// labelTitle
 			// 
-			this.labelTitle.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.labelTitle.Font = TitleFont;
 			this.labelTitle.Location = new System.Drawing.Point(16, 16);
 			this.labelTitle.Name = "labelTitle";
 			this.labelTitle.Size = new System.Drawing.Size(468, 24);
@@ -146,7 +152,7 @@ namespace QBConversionTool
 			this.Controls.Add(this.buttonBack);
 			this.Controls.Add(this.labelText);
 			this.Controls.Add(this.panelHeader);
-			this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.Font = ScreenFont;
 			this.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(51)), ((System.Byte)(51)), ((System.Byte)(51)));
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.Name = "WizardScreen";
