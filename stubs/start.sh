@@ -3,7 +3,7 @@
 # from stubs/machine.txt, then the program runs with the stand-ins of stubs/ (explorer.exe on the
 # PATH, the rest in the program folder bin/), under Xvfb where there is no display.
 root=$(cd "$(dirname "$0")/.." && pwd)
-export MONO_IOMAP=all
+export MONO_IOMAP=all FONTCONFIG_FILE="$root/stubs/fonts.conf"
 export PATH="$root/stubs/explorer:$PATH"
 mono "$root/bin/Install.exe" "$root/stubs/machine.txt" || exit 1
 if [ -n "$DISPLAY" ]; then

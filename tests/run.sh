@@ -9,5 +9,5 @@ dotnet build "$root/tests/QBConversionTool.Tests/QBConversionTool.Tests.csproj" 
 machine=$(mktemp -d)
 trap 'rm -rf "$machine"' EXIT
 mkdir -p "$machine/home" "$machine/tmp" "$machine/documents"
-MONO_IOMAP=all MONO_REGISTRY_PATH="$machine/registry" HOME="$machine/home" TMPDIR="$machine/tmp" \
+MONO_IOMAP=all FONTCONFIG_FILE="$root/stubs/fonts.conf" MONO_REGISTRY_PATH="$machine/registry" HOME="$machine/home" TMPDIR="$machine/tmp" \
 COMMON_DOCUMENTS="$machine/documents" xvfb-run -a mono "$runner" "$root/bin/QBConversionTool.Tests.dll" -noshadow "$@"

@@ -57,7 +57,6 @@ namespace QBConversionTool
 			// CancelDialog
 			// 
 			this.AcceptButton = this.buttonNo;
-			this.AutoScaleBaseSize = new System.Drawing.Size(5, 14);
 			this.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(242)), ((System.Byte)(248)), ((System.Byte)(248)));
 			this.CancelButton = this.buttonNo;
 			this.ClientSize = new System.Drawing.Size(360, 110);

@@ -143,7 +143,6 @@ namespace QBConversionTool
 			// WizardScreen
 			// 
 			this.AcceptButton = this.buttonNext;
-			this.AutoScaleBaseSize = new System.Drawing.Size(5, 14);
 			this.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(242)), ((System.Byte)(248)), ((System.Byte)(248)));
 			this.ClientSize = new System.Drawing.Size(500, 360);
 			this.ControlBox = false;

@@ -6,6 +6,8 @@
 //   peachtree <name>     a Peachtree product: an Uninstall entry whose DisplayName is <name>
 //   atl                  the runtime patch: an Uninstall entry named as Utilities.IsATLPatchInstalled
 //                        looks for it
+//   oa                   Office Accounting: its loader assembly (stubs/Loader, built into bin/OA/)
+//                        in the program folder, where OAEngineConnect.InstantiateLoader finds it
 // The tool itself is always installed: the registry value AppPath names the program folder, and
 // the shell company files go into the template folder under the common documents folder.
 // Entries that an earlier run wrote and that the file no longer lists are removed.
@@ -66,6 +68,8 @@ public static class Installer
             }
         }
 
+        string loader = Path.Combine(programFolder, "Loader.dll");
+        File.Delete(loader);
         foreach (string line in machine)
         {
             string[] words = line.Trim().Split(new char[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
@@ -90,6 +94,9 @@ public static class Installer
                     break;
                 case "atl":
                     Uninstall("Microsoft Visual C++ 2005 Redistributable");
+                    break;
+                case "oa":
+                    File.Copy(Path.Combine(programFolder, "OA", "Loader.dll"), loader, true);
                     break;
                 default:
                     throw new ArgumentException("Unknown line in the machine file: " + line);

@@ -23,7 +23,7 @@ namespace QBConversionTool.Tests
         [Fact]
         public void AnOfficeAccountingCompanyTellsItsVersionAndWhetherItIsExpress()
         {
-            Fixture.Machine("qb 2011 pro");
+            Fixture.Machine("qb 2011 pro", "oa");
             WizardData data = Fixture.Wizard().data;
             data.SourceSystem = Fixture.Source(data, "OA");
             data.SourceData = Fixture.OACompany(3, "BASIC");
@@ -37,7 +37,7 @@ namespace QBConversionTool.Tests
         }
 
         [Fact]
-        public void PeachtreeNeedsAnInstalledProduct()
+        public void ASourceNeedsItsProductInstalled()
         {
             Fixture.Machine("qb 2011 pro");
             ConvertWizard wizard = Fixture.Wizard();
@@ -50,6 +50,9 @@ namespace QBConversionTool.Tests
                 Assert.Equal(new[] { "MessageBox" }, user.Seen);
             }
             Assert.Equal("No Peachtree installation found", wizard.data.Tracker.Result);
+
+            Assert.Equal("ErrorDialog: Problem: Your conversion encountered an unexpected error.\n", Fixture.RunScenario("oa-missing"));
+            Assert.EndsWith("Result=Unable to instantiate SBA/OA Loader object; CompetitorProduct=\n", Tracked());
         }
 
         [Fact]

@@ -26,7 +26,7 @@ namespace QBConversionTool.Tests
             using (User user = new User(
                 User.Click("buttonOK"), User.Next, User.Next,
                 User.Next, // the patch is not installed yet: refused
-                form => { Fixture.Machine("qb 2011 pro", "peachtree Peachtree Complete Accounting 2011", "atl"); User.Dismiss(form); },
+                form => { Fixture.Machine("qb 2011 pro", "peachtree Peachtree Complete Accounting 2011", "atl", "oa"); User.Dismiss(form); },
                 User.Next,
                 User.Then(User.Type("textBoxSource", ptCompany), User.Next), User.Next,
                 User.Then(User.Type("textBoxFile", Path.Combine(Fixture.NewFolder(), "New.QBW")), User.Next), User.Next,

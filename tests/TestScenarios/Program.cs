@@ -36,7 +36,8 @@ namespace TestScenarios
                     new EngineConnect(ref data).CheckPTVersionInfo();
                     break;
                 case "oa-unsupported":
-                    Machine("qb 2011 pro");
+                case "oa-missing":
+                    Machine("qb 2011 pro", args[0] == "oa-missing" ? "# no oa" : "oa");
                     data = Fixture.Wizard().data;
                     data.SourceSystem = Fixture.Source(data, "OA");
                     data.SourceData = Fixture.OACompany(7, "PROFESSIONAL");
