@@ -1,6 +1,5 @@
 namespace IXVATRA
 {
-    using System;
     using System.Runtime.InteropServices;
 
     // The event side of the project and conversion listeners, as far as the two event providers

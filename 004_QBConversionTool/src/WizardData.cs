@@ -203,6 +203,7 @@ namespace QBConversionTool
 	{
 		public string name;
 		public string flavor;
+		// The program's own version number: 19 for 2009 to 22 for 2012
 		public int majorVersion;
 		public string shellFileName;
 		public IInstalledInstanceInfo installInfo;

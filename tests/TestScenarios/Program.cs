@@ -29,7 +29,7 @@ namespace TestScenarios
             switch (args[0])
             {
                 case "pt-unsupported":
-                    Machine("qb 2011 pro", "peachtree Peachtree Accounting 2005");
+                    Fixture.Machine("qb 2011 pro", "peachtree Peachtree Accounting 2005");
                     data = Fixture.Wizard().data;
                     data.SourceSystem = Fixture.Source(data, "PeachTree");
                     data.InitInstalledPeachTreeProducts();
@@ -37,7 +37,7 @@ namespace TestScenarios
                     break;
                 case "oa-unsupported":
                 case "oa-missing":
-                    Machine("qb 2011 pro", args[0] == "oa-missing" ? "# no oa" : "oa");
+                    Fixture.Machine("qb 2011 pro", args[0] == "oa-missing" ? "# no oa" : "oa");
                     data = Fixture.Wizard().data;
                     data.SourceSystem = Fixture.Source(data, "OA");
                     data.SourceData = Fixture.OACompany(7, "PROFESSIONAL");
@@ -56,11 +56,6 @@ namespace TestScenarios
                     Utilities.OpenQBSDK(ref data, ref data.m_wrapperDllobj);
                     break;
             }
-        }
-
-        private static void Machine(params string[] programs)
-        {
-            Fixture.Machine(programs);
         }
     }
 }
