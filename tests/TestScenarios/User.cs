@@ -42,8 +42,9 @@ namespace TestScenarios
                 return;
             }
             last = top;
-            Seen.Add(Describe(top));
-            Noted(Describe(top));
+            string description = Describe(top);
+            Seen.Add(description);
+            Noted(description);
             Action<Form> step = steps.Count > 0 ? steps.Dequeue() : Dismiss;
             top.BeginInvoke(new Action(() =>
             {
