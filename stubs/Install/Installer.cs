@@ -8,6 +8,9 @@
 //                        looks for it
 //   oa                   Office Accounting: its loader assembly (stubs/Loader, built into bin/OA/)
 //                        in the program folder, where OAEngineConnect.InstantiateLoader finds it
+//   update <version>     the update site (stubs/UpdateSite, which the start command runs) offers
+//                        <version>: the tool's last update check is set six days back, so that it
+//                        checks again
 // The tool itself is always installed: the registry value AppPath names the program folder, and
 // the shell company files go into the template folder under the common documents folder.
 // Entries that an earlier run wrote and that the file no longer lists are removed.
@@ -97,6 +100,12 @@ public static class Installer
                     break;
                 case "oa":
                     File.Copy(Path.Combine(programFolder, "OA", "Loader.dll"), loader, true);
+                    break;
+                case "update":
+                    using (RegistryKey tool = Registry.LocalMachine.CreateSubKey(TOOL_KEY))
+                    {
+                        tool.SetValue("LastUpdateCheckDate", DateTime.Now.AddDays(-6).ToString());
+                    }
                     break;
                 default:
                     throw new ArgumentException("Unknown line in the machine file: " + line);
