@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using QBConversionTool;
 using TestScenarios;
@@ -23,6 +24,18 @@ namespace QBConversionTool.Tests
 
             Fixture.Machine();
             Assert.Empty(Fixture.Wizard().data.installedQBVersions);
+        }
+
+        [Fact]
+        public void TheUpdateCheckAsksOnlyWhenTheSiteOffersANewerVersionAndYesRenewsItsDate()
+        {
+            const string initial = "ErrorDialog: We suggest that you perform the following steps before proceeding with the QuickBooks Conversion Tool.";
+            string[] lines = { "\n" };
+            Assert.Equal(new[] { "MessageBox", initial, "WizStart", "Last update check 6 days ago", "Returned" },
+                Fixture.RunScenario("update", "9.9", "No").Split(lines, StringSplitOptions.RemoveEmptyEntries));
+            Assert.Contains("Last update check 0 days ago", Fixture.RunScenario("update", "9.9", "Yes"));
+            Assert.Equal(new[] { initial, "WizStart", "Last update check 6 days ago", "Returned" },
+                Fixture.RunScenario("update", "1.0").Split(lines, StringSplitOptions.RemoveEmptyEntries));
         }
     }
 }

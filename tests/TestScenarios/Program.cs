@@ -1,20 +1,25 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using QBConversionTool;
 
 namespace TestScenarios
 {
     /// <summary>
     /// Runs one error path of the program in this process, because Utilities.ShowErrorAndQuit ends
-    /// the process that it runs in. Each form that opens is written to standard output and closed.
+    /// the process that it runs in. Each form that opens is written to standard output and closed;
+    /// in the update scenario the first is answered with the third argument, where one is given.
     /// </summary>
     public static class Program
     {
         [STAThread]
         public static int Main(string[] args)
         {
-            using (User user = new User())
+            Action<Form>[] answer = { form => form.DialogResult = (DialogResult)Enum.Parse(typeof(DialogResult), args[2]) };
+            using (User user = new User(args.Length > 2 ? answer : new Action<Form>[0]))
             {
                 user.Noted = Console.WriteLine;
                 Run(args);
@@ -54,6 +59,24 @@ namespace TestScenarios
                     Console.WriteLine("Log: " + data.LogFileToUse);
                     data.m_wrapperDllobj.Initialize();
                     Utilities.OpenQBSDK(ref data, ref data.m_wrapperDllobj);
+                    break;
+                case "update":
+                    // The program as it starts, with the update site offering version args[1]
+                    Fixture.Machine("qb 2011 pro", "update " + args[1]);
+                    ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(Fixture.ProgramFolder, "UpdateSite.exe") + "\" " + args[1]);
+                    start.UseShellExecute = false;
+                    start.RedirectStandardOutput = true;
+                    using (Process site = Process.Start(start))
+                    {
+                        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + site.StandardOutput.ReadLine());
+                        typeof(ConvertWizard).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                        site.Kill();
+                    }
+                    // Named as SkipAutoUpdate names it: Mono keeps a key's values per name in a process
+                    using (RegistryKey tool = Registry.LocalMachine.OpenSubKey(@"Software\Intuit\QuickBooks\QBConversionTool\"))
+                    {
+                        Console.WriteLine("Last update check " + DateTime.Now.Subtract(Convert.ToDateTime(tool.GetValue("LastUpdateCheckDate"))).Days + " days ago");
+                    }
                     break;
             }
         }
