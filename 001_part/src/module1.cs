@@ -16,6 +16,8 @@ public class TestWrapper : IDisposable
 {
     // The engine's shared expression context that the queries run in
     private ISharedExpressionContext m_sec;
+    // The successful Initialize calls that Uninitialize has not matched yet
+    private int m_comInitCount;
 
     public TestWrapper()
     {
@@ -27,14 +29,22 @@ public class TestWrapper : IDisposable
 
     public void Initialize()
     {
-        NativeMethods.CoInitialize(IntPtr.Zero);
+        if (NativeMethods.CoInitialize(IntPtr.Zero) >= 0)
+        {
+            m_comInitCount++;
+        }
     }
 
     public void Uninitialize()
     {
         // Each successful Initialize must be matched by exactly one call here, made on the same
-        // thread.
-        NativeMethods.CoUninitialize();
+        // thread. After an Initialize that failed, for instance on a thread already in another
+        // apartment, this call does nothing.
+        if (m_comInitCount > 0)
+        {
+            m_comInitCount--;
+            NativeMethods.CoUninitialize();
+        }
     }
 
     /// <summary>
