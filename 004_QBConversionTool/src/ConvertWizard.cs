@@ -15,6 +15,8 @@ namespace QBConversionTool
         public WizardData data;
         private bool showedScreen;
         public WizStatus wizStatusScreen;
+        // Set once the status screen shows, so that the conversion's end can close it
+        private ManualResetEvent statusShown = new ManualResetEvent(false);
 
         public delegate bool DelegateWithParameters();
         private EngineConnect engConnect;
@@ -94,6 +96,7 @@ namespace QBConversionTool
                     }
                 }
             }
+            GC.KeepAlive(mutex);
         }
 
         private void RunWizard()
@@ -186,6 +189,7 @@ namespace QBConversionTool
                                         bRes = false;
                                     }
                                 }
+                                rk.SetValue("LastUpdateCheckDate", DateTime.Now.ToString());
                             }
                             else
                             {
@@ -203,6 +207,7 @@ namespace QBConversionTool
                     Utilities.LogMessage(data.LogFileToUse, "EngineConnect.cs; SkipAutoUpdate(); Error during auto-update; \"" + ex.Message+"\"");
                     bRes = true;
                 }
+                rk.Close();
             }
             return bRes;
         }
@@ -262,6 +267,7 @@ namespace QBConversionTool
             AsyncResult result = (AsyncResult)ar;
             DelegateWithParameters del = (DelegateWithParameters)result.AsyncDelegate;
             m_bRes = del.EndInvoke(ar);
+            statusShown.WaitOne();
             if (m_bRes)
             {
                 WizardScreenID wizID = WizardScreenID.Complete;
@@ -348,11 +354,14 @@ namespace QBConversionTool
                     case WizardScreenID.Status:
                         screen = new WizStatus();
                         wizStatusScreen = (WizStatus)screen;
+                        screen.Shown += delegate { statusShown.Set(); };
                         break;
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                Utilities.LogMessage(data.LogFileToUse, "ConvertWizard.cs; ShowScreen(); \"" + e.Message + "\"");
+                new ErrorDialog().ShowDialog();
                 screen = null;
             }
 

@@ -435,6 +435,7 @@ namespace QBConversionTool
                 "\\Intuit\\QuickBooks\\Company Files\\Conversion Tool Template Files\\").TrimEnd('\\') + "\"";
 
             p.Start();
+            p.Dispose();
         }    
 
         private void PopulateQBRunningErrorHelper()

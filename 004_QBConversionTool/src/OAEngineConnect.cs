@@ -43,13 +43,14 @@ namespace QBConversionTool
 		/// <returns>true if it is, false otherwise</returns>
 		public static bool checkForOAExpress(WizardData data)
 		{
+			ISmallBusinessInstanceV2 instance = null;
 			try
 			{
 				bool returnVal = false;
 				//Initialize Loader Class
 				ILoader loader = InstantiateLoader(data);
 				//Instantiate the instance of SBA
-				ISmallBusinessInstanceV2 instance = loader.GetSbaObjects(data.SourceData).SmallBusinessInstance as ISmallBusinessInstanceV2;
+				instance = loader.GetSbaObjects(data.SourceData).SmallBusinessInstance as ISmallBusinessInstanceV2;
 				//Get VersionInfo for our file
 				IVersionInfo versionInfo = instance.GetDatabaseVersionInformation();
 				//Check that the major version is a supported one
@@ -61,6 +62,7 @@ namespace QBConversionTool
 				{
 					Utilities.LogMessage(data.LogFileToUse, "OAEngineConnect.cs; checkForOAExpress(); VersionStr is not valid");
 					data.Tracker.Result = "Error when checking for OA Express";
+					instance.LogOff();
 					Utilities.ShowErrorAndQuit(ref data);
 					// Execution continues past this branch, so the SKU check below can still set
 					// the result to true and the tracker is appended to.
@@ -77,7 +79,7 @@ namespace QBConversionTool
 				// For example, major version 3 adds " 2008"; an unlisted version adds only a
 				// trailing space.
 				data.Tracker.CompetitorProduct += " " + OAVersionNumToYear(data.SourceDataVersion);
-				// Only reached on success; an exception before this point skips LogOff.
+				// An exception before this point logs off in the catch.
 				instance.LogOff();
 
 				return returnVal;
@@ -87,6 +89,10 @@ namespace QBConversionTool
 			{
 				Utilities.LogMessage(data.LogFileToUse, "OAEngineConnect.cs; InstantiateLoader() - Unable to instantiate Loader object instance.\"" + loaderException.Message + "\"");
 				data.Tracker.Result = "Error instantiating loader for SBA/OA";
+				if (instance != null)
+				{
+					instance.LogOff();
+				}
 				Utilities.ShowErrorAndQuit(ref data);
 				return false;
 			}

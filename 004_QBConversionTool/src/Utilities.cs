@@ -343,8 +343,8 @@ namespace QBConversionTool
 				if (oneRunningInstance != null)
 				{
 					ErrorDialog err = new ErrorDialog(ErrorDialog.ErrorMessage.QB_RUNNING);
-					err.ShowDialog();
 					err.BackColor = System.Drawing.Color.FromArgb(242, 248, 248);
+					err.ShowDialog();
 					Utilities.LogMessage(data.LogFileToUse, "Utilities.cs; VerifyQBClosed();\"" + ErrorDialog.ErrorMessage.QB_RUNNING
 						+ ":" + oneRunningInstance.exeFilePath + oneRunningInstance.flavor + ":\"");
 					returnVal = false;
@@ -834,6 +834,7 @@ namespace QBConversionTool
 				//some people can't open qb on first run, so we have to let them see if qb helps convert from the old presets data to new stuff.
 				if (String.IsNullOrEmpty(qbsdkTicket))
 				{
+					CloseQBSDK(ref data, ref obj);
 					UpdateCompany(ref data);
 					qbsdkTicket = TryOpenQBSDK(data, obj);
 				}
@@ -952,6 +953,7 @@ namespace QBConversionTool
 							// here.
 							regLocalMachine.DeleteSubKey(data.ssConvertInfo.proRegPath);
 						}
+						rkey.Close();
 					}
 
 					//need to restore our qbregistry.dat file since we modified the QBPath key
@@ -1132,10 +1134,8 @@ namespace QBConversionTool
 
 			try
 			{
-				RegisterTypeLib(TypeLib, path, null);
-				// The last Win32 error is checked instead of the returned HRESULT, so success is
-				// judged by the thread error value.
-				errNumber = Marshal.GetLastWin32Error();
+				// Success is judged by the returned HRESULT.
+				errNumber = RegisterTypeLib(TypeLib, path, null);
 
 				if (errNumber != 0)
 				{

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using Microsoft.Win32;
 using QBConversionTool;
@@ -61,6 +62,25 @@ namespace QBConversionTool.Tests
             string log = File.ReadAllText(output[0].Substring("Log: ".Length));
             Assert.Equal(2, log.Split(new[] { "UpdateCompanySilently" }, System.StringSplitOptions.None).Length);
             Assert.Contains("qbsdkTicket is empty", log);
+        }
+
+        [Fact]
+        public void QuickBooksRunningEndsTheConversionAndTheStatusScreenEvenWhenThatShowsLater()
+        {
+            string quickBooks = Path.Combine(Fixture.NewFolder(), "qbw32");
+            File.Copy("/bin/sleep", quickBooks);
+            using (Process running = Process.Start(quickBooks, "60"))
+            {
+                try
+                {
+                    Assert.Equal(new[] { "ErrorDialog: Problem: Conversion tool cannot continue while QuickBooks is running.", "Cancel", "Returned" },
+                        Fixture.RunScenario("qb-running").Split(new[] { "\n" }, System.StringSplitOptions.RemoveEmptyEntries));
+                }
+                finally
+                {
+                    running.Kill();
+                }
+            }
         }
 
         [Fact]

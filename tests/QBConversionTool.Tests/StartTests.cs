@@ -27,14 +27,14 @@ namespace QBConversionTool.Tests
         }
 
         [Fact]
-        public void TheUpdateCheckAsksOnlyWhenTheSiteOffersANewerVersionAndYesRenewsItsDate()
+        public void TheUpdateCheckAsksOnlyWhenTheSiteOffersANewerVersionAndRenewsItsDate()
         {
             const string initial = "ErrorDialog: We suggest that you perform the following steps before proceeding with the QuickBooks Conversion Tool.";
             string[] lines = { "\n" };
-            Assert.Equal(new[] { "MessageBox", initial, "WizStart", "Last update check 6 days ago", "Returned" },
+            Assert.Equal(new[] { "MessageBox", initial, "WizStart", "Last update check 0 days ago", "Returned" },
                 Fixture.RunScenario("update", "9.9", "No").Split(lines, StringSplitOptions.RemoveEmptyEntries));
             Assert.Contains("Last update check 0 days ago", Fixture.RunScenario("update", "9.9", "Yes"));
-            Assert.Equal(new[] { initial, "WizStart", "Last update check 6 days ago", "Returned" },
+            Assert.Equal(new[] { initial, "WizStart", "Last update check 0 days ago", "Returned" },
                 Fixture.RunScenario("update", "1.0").Split(lines, StringSplitOptions.RemoveEmptyEntries));
         }
     }

@@ -9,11 +9,6 @@ namespace QBConversionTool.Tests
 {
     public class WizardTests
     {
-        private static object Call(ConvertWizard wizard, string method, params object[] args)
-        {
-            return typeof(ConvertWizard).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wizard, args);
-        }
-
         [Fact]
         public void TheWizardWalksItsScreensForwardAndBack()
         {
@@ -37,7 +32,7 @@ namespace QBConversionTool.Tests
                 User.Click("buttonCancel"), User.Click("buttonNo"),
                 User.Click("buttonCancel"), User.Click("buttonYes")))
             {
-                Call(wizard, "RunWizard");
+                Fixture.Call(wizard, "RunWizard");
                 Assert.Equal(new[] {
                     "ErrorDialog: We suggest that you perform the following steps before proceeding with the QuickBooks Conversion Tool.",
                     "WizStart", "WizSource", "WizInstallSecurityPatch", "MessageBox", "WizInstallSecurityPatch",

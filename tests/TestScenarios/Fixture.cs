@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using QBConversionTool;
 
 namespace TestScenarios
@@ -52,6 +53,12 @@ namespace TestScenarios
         public static ConvertWizard Wizard()
         {
             return new ConvertWizard(new QBConnectivityTracking.Tracker());
+        }
+
+        // Calls a method of the wizard that the program calls from inside it
+        public static object Call(ConvertWizard wizard, string method, params object[] args)
+        {
+            return typeof(ConvertWizard).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wizard, args);
         }
 
         public static SourceSystem Source(WizardData data, string name)

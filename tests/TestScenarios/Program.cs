@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using QBConversionTool;
@@ -59,6 +60,21 @@ namespace TestScenarios
                     Console.WriteLine("Log: " + data.LogFileToUse);
                     data.m_wrapperDllobj.Initialize();
                     Utilities.OpenQBSDK(ref data, ref data.m_wrapperDllobj);
+                    break;
+                case "qb-running":
+                    // With QuickBooks running the conversion ends once its message is answered,
+                    // before the status screen is made
+                    ConvertWizard wizard = Fixture.Wizard();
+                    wizard.data = data = Fixture.ReadyToConvert();
+                    Fixture.Call(wizard, "GetNext", WizardScreenID.ChooseSourceFile);
+                    Fixture.Call(wizard, "GetNext", WizardScreenID.Confirm);
+                    while (data.Tracker.Result != "QuickBooks is running")
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
+                    Thread.Sleep(1000);
+                    Console.WriteLine(Fixture.Call(wizard, "ShowScreen", WizardScreenID.Status));
                     break;
                 case "update":
                     // The program as it starts, with the update site offering version args[1]
