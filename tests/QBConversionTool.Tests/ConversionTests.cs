@@ -73,8 +73,9 @@ namespace QBConversionTool.Tests
             {
                 try
                 {
-                    Assert.Equal(new[] { "ErrorDialog: Problem: Conversion tool cannot continue while QuickBooks is running.", "Cancel", "Returned" },
-                        Fixture.RunScenario("qb-running").Split(new[] { "\n" }, System.StringSplitOptions.RemoveEmptyEntries));
+                    // The status screen closes as it shows, whether or not the user saw it
+                    string[] output = Fixture.RunScenario("qb-running").Replace("WizStatus\n", "").Split('\n');
+                    Assert.Equal(new[] { "ErrorDialog: Problem: Conversion tool cannot continue while QuickBooks is running.", "Cancel", "Returned", "" }, output);
                 }
                 finally
                 {

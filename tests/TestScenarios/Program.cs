@@ -64,8 +64,9 @@ namespace TestScenarios
                 case "qb-running":
                     // With QuickBooks running the conversion ends once its message is answered,
                     // before the status screen is made
+                    data = Fixture.ReadyToConvert();
                     ConvertWizard wizard = Fixture.Wizard();
-                    wizard.data = data = Fixture.ReadyToConvert();
+                    wizard.data = data;
                     Fixture.Call(wizard, "GetNext", WizardScreenID.ChooseSourceFile);
                     Fixture.Call(wizard, "GetNext", WizardScreenID.Confirm);
                     while (data.Tracker.Result != "QuickBooks is running")
