@@ -73,13 +73,16 @@ namespace TestScenarios
             return form.GetType().Name == "MessageBoxForm" ? "MessageBox" : form.Name;
         }
 
+        /// <summary>
+        /// The status screen offers no way out: the conversion closes it, so it is left to that.
+        /// </summary>
         public static void Dismiss(Form form)
         {
             if (form is ErrorDialog)
             {
                 Click("buttonOK")(form);
             }
-            else
+            else if (!(form is WizStatus))
             {
                 form.Close();
             }
