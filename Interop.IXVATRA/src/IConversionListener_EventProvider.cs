@@ -32,7 +32,7 @@ namespace IXVATRA
         {
             IConnectionPoint point;
             // IID of the outgoing event interface to look up on the container.
-            Guid iid = new Guid(new byte[] { 45, 114, 237, 226, 0, 9, 211, 17, 188, 89, 0, 144, 39, 154, 185, 102 });
+            Guid iid = typeof(IConversionListener).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out point);
             this.m_ConnectionPoint = point;
             this.m_aEventSinkHelpers = new ArrayList();
@@ -44,7 +44,7 @@ namespace IXVATRA
             // interleave across threads.
             lock (this)
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
@@ -54,10 +54,10 @@ namespace IXVATRA
                 IConversionListener_SinkHelper helper = new IConversionListener_SinkHelper();
                 // If Advise throws, the helper is never listed, so no cookie is left that would
                 // later need Unadvise.
-                this.m_ConnectionPoint.Advise(helper, out num);
+                this.m_ConnectionPoint.Advise(helper, out cookie);
                 // Unadvise needs this cookie, so it stays with the helper for the helper's whole
                 // life in the list.
-                helper.m_dwCookie = num;
+                helper.m_dwCookie = cookie;
                 helper.m_ConversionProgressDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -105,14 +105,14 @@ namespace IXVATRA
         {
             lock (this)
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 IConversionListener_SinkHelper helper = new IConversionListener_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnConversionErrorDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -153,14 +153,14 @@ namespace IXVATRA
         {
             lock (this)
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 IConversionListener_SinkHelper helper = new IConversionListener_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_SortProgressDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -200,14 +200,14 @@ namespace IXVATRA
         {
             lock (this)
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 IConversionListener_SinkHelper helper = new IConversionListener_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_DownloadProgressDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }

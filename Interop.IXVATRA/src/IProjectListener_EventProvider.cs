@@ -32,7 +32,7 @@ namespace IXVATRA
         {
             IConnectionPoint point;
             // IID of the outgoing project event interface to look up on the container.
-            Guid iid = new Guid(new byte[] { 51, 114, 237, 226, 0, 9, 211, 17, 188, 89, 0, 144, 39, 154, 185, 102 });
+            Guid iid = new Guid("E2ED7233-0900-11D3-BC59-0090279AB966");
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out point);
             this.m_ConnectionPoint = point;
             this.m_aEventSinkHelpers = new ArrayList();
@@ -44,7 +44,7 @@ namespace IXVATRA
             // from interleaving across threads.
             lock (this)
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
@@ -53,9 +53,9 @@ namespace IXVATRA
                 // unadvised on its own.
                 IProjectListener_SinkHelper helper = new IProjectListener_SinkHelper();
                 // If Advise throws, the helper is not listed and no cookie is left to unadvise.
-                this.m_ConnectionPoint.Advise(helper, out num);
+                this.m_ConnectionPoint.Advise(helper, out cookie);
                 // Unadvise needs this cookie, so it is stored with the helper.
-                helper.m_dwCookie = num;
+                helper.m_dwCookie = cookie;
                 helper.m_ProjectProgressDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -103,14 +103,14 @@ namespace IXVATRA
         {
             lock (this)
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 IProjectListener_SinkHelper helper = new IProjectListener_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnProjectErrorDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -149,14 +149,14 @@ namespace IXVATRA
         {
             lock (this)
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 IProjectListener_SinkHelper helper = new IProjectListener_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_ProjectStatusDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -195,14 +195,14 @@ namespace IXVATRA
         {
             lock (this)
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 IProjectListener_SinkHelper helper = new IProjectListener_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_ProjectStepResultDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
