@@ -144,7 +144,7 @@ namespace IXVATRA
     /// inserting members sends calls to the wrong native method, even though the DispIds still
     /// match.
     /// </summary>
-    [ComImport, Guid("C28C5A06-0900-11D4-BE8E-0080C71B8C82"), TypeLibType((short) 0x1040)]
+    [ComImport, Guid("C28C5A06-0900-11D4-BE8E-0080C71B8C82"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IAnnotations
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3)]
@@ -153,7 +153,7 @@ namespace IXVATRA
         void Remove([In] int index);
     }
 
-    [ComImport, Guid("E2ED7220-0900-11D3-BC59-0090279AB966"), TypeLibType((short) 0x1040)]
+    [ComImport, Guid("E2ED7220-0900-11D3-BC59-0090279AB966"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IConnectionInfo
     {
         /// <summary>
@@ -164,7 +164,7 @@ namespace IXVATRA
         void BuildConnectionString([In, MarshalAs(UnmanagedType.BStr)] string Server, [In, MarshalAs(UnmanagedType.BStr)] string dbname, [In, MarshalAs(UnmanagedType.BStr)] string dbfile, [In, MarshalAs(UnmanagedType.BStr)] string Table, [In, MarshalAs(UnmanagedType.BStr)] string UserId, [In, MarshalAs(UnmanagedType.BStr)] string Password, [In, MarshalAs(UnmanagedType.BStr)] string query);
     }
 
-    [ComImport, TypeLibType((short) 0x1040), Guid("BCC99157-0900-11D3-BC94-0090279AB966")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("BCC99157-0900-11D3-BC94-0090279AB966")]
     public interface IConnectionRequirements
     {
         /// <summary>
@@ -187,7 +187,7 @@ namespace IXVATRA
         IXVATRA.CONN_REQ_TYPE get_type([In] int index);
     }
 
-    [ComImport, TypeLibType((short) 0x1040), Guid("E2ED7229-0900-11D3-BC59-0090279AB966")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("E2ED7229-0900-11D3-BC59-0090279AB966")]
     public interface IConversion
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(9)]
@@ -227,7 +227,7 @@ namespace IXVATRA
     /// are matched on ids 1 to 4, and renaming methods has no effect on dispatch while changing an
     /// id does.
     /// </summary>
-    [ComImport, Guid("E2ED722D-0900-11D3-BC59-0090279AB966"), TypeLibType((short) 0x1000), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [ComImport, Guid("E2ED722D-0900-11D3-BC59-0090279AB966"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IConversionListener
     {
         /// <summary>
@@ -273,7 +273,7 @@ namespace IXVATRA
     /// This must stay in step with ConversionStepClass: same DispIds and same parameter order for
     /// st and idx.
     /// </summary>
-    [ComImport, Guid("1D93EAD3-0900-11D4-BE90-0080C71B8C82"), TypeLibType((short) 0x1040)]
+    [ComImport, Guid("1D93EAD3-0900-11D4-BE90-0080C71B8C82"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IConversionStep
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(14)]
@@ -296,7 +296,7 @@ namespace IXVATRA
         IXVATRA.SampleInfo get_SampleOverride([In] SRC_TRG_SELECTOR st, [In] int idx);
     }
 
-    [ComImport, Guid("E2ED722B-0900-11D3-BC59-0090279AB966"), TypeLibType((short) 0x1040)]
+    [ComImport, Guid("E2ED722B-0900-11D3-BC59-0090279AB966"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IEngine
     {
         [DispId(5), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -304,7 +304,7 @@ namespace IXVATRA
         string get_TargetSpokeTypeNames([In] int index);
     }
 
-    [ComImport, Guid("E2ED7223-0900-11D3-BC59-0090279AB966"), TypeLibType((short) 0x1040)]
+    [ComImport, Guid("E2ED7223-0900-11D3-BC59-0090279AB966"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IFilterExpressions
     {
         /// <summary>
@@ -318,7 +318,7 @@ namespace IXVATRA
         void Remove([In] int idx);
     }
 
-    [ComImport, Guid("E2ED7221-0900-11D3-BC59-0090279AB966"), TypeLibType((short) 0x1040)]
+    [ComImport, Guid("E2ED7221-0900-11D3-BC59-0090279AB966"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface ILogManager
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(4)]
@@ -327,7 +327,7 @@ namespace IXVATRA
         void ClearLog();
     }
 
-    [ComImport, Guid("0B765CE3-0900-4FD5-981B-474EE20009C8"), TypeLibType((short) 0x1040)]
+    [ComImport, Guid("0B765CE3-0900-4FD5-981B-474EE20009C8"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IMacros
     {
         /// <summary>
@@ -363,7 +363,7 @@ namespace IXVATRA
         bool LoadMacroFile([In, MarshalAs(UnmanagedType.BStr)] string File, [In] bool Clear);
     }
 
-    [ComImport, Guid("E2ED7224-0900-11D3-BC59-0090279AB966"), TypeLibType((short) 0x1040)]
+    [ComImport, Guid("E2ED7224-0900-11D3-BC59-0090279AB966"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IMapExpressions
     {
         /// <summary>

@@ -1,12 +1,12 @@
 namespace QuickBooks {
     /// <summary>
-    /// Flags 4160 (0x1040) mark this as a dual, dispatchable interface. Calls can go through the
+    /// The flags mark this as a dual, dispatchable interface. Calls can go through the
     /// vtable or through IDispatch by DispId, so both the member order and the DispIds must match
     /// the server's type library.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("AEEE37A1-4692-4E73-9F82-F8388B59341D")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IAttributeDef3 : IAttributeDef2 {
         
         /// <summary>

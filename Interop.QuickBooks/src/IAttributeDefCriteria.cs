@@ -1,11 +1,11 @@
 namespace QuickBooks {
     /// <summary>
-    /// This is a dual interface (flags 4160), so the declaration order of the accessors below
+    /// This is a dual interface, so the declaration order of the accessors below
     /// defines the vtable and must not change.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("79C5DB55-6A65-4922-A41C-14F7E54B00BF")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IAttributeDefCriteria {
         
         /// <summary>

@@ -1,11 +1,11 @@
 namespace QuickBooks {
     /// <summary>
-    /// Dual interface (4160). The typed Set and Get pairs occupy fixed slots by declaration order,
+    /// Dual interface. The typed Set and Get pairs occupy fixed slots by declaration order,
     /// so they must stay in sequence with the server.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("DB82BE84-3A10-4ADE-82D4-A99B3FCB5EEF")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IAttributeEx {
         
         [System.Runtime.InteropServices.DispIdAttribute(3)]

@@ -1,10 +1,10 @@
 namespace QuickBooks {
     /// <summary>
-    /// Dual interface (4160). Its three methods occupy consecutive slots in this order.
+    /// Dual interface. Its three methods occupy consecutive slots in this order.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("095D47C1-1BC8-11D4-9E32-00105A1EF608")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IAttributes {
         
         /// <summary>

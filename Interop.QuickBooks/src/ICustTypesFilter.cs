@@ -4,10 +4,10 @@ namespace QuickBooks {
 
 
     /// <summary>
-    /// Flags 4160 mark the interface as dual and dispatchable, so callers can bind either through
+    /// The flags mark the interface as dual and dispatchable, so callers can bind either through
     /// the vtable or late through IDispatch by DispId.
     /// </summary>
-    [TypeLibType((System.Int16)4160)]    
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]    
     [Guid("FA5F4670-36C2-11D2-9E2B-006097E0FCE5")]
     [ComImport]
     public interface ICustTypesFilter : IListFilter {

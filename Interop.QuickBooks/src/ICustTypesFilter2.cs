@@ -7,7 +7,7 @@ namespace QuickBooks {
     /// These are the same dual, dispatchable flags as the base interface, so both binding styles
     /// keep working on this version.
     /// </summary>
-    [TypeLibType((System.Int16)4160)]    
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]    
     [Guid("1362FB33-DD24-4048-9C28-D0FBA30CF117")]
     [ComImport]
     public interface ICustTypesFilter2 : ICustTypesFilter {

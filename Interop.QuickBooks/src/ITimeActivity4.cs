@@ -5,11 +5,11 @@ namespace QuickBooks
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Dual interface: TypeLibType 0x1040 is FDispatchable (0x1000) plus FDual (0x40), so it can be
+    /// Dual interface: FDispatchable plus FDual, so it can be
     /// called through its vtable or through IDispatch. The Guid is the IID queried when a COM
     /// object is cast to this type, so it must not change.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x1040), Guid("DA1174B3-DBA1-4E29-92FD-71058C08CD56")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("DA1174B3-DBA1-4E29-92FD-71058C08CD56")]
     public interface ITimeActivity4 : ITimeActivity3
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace QuickBooks
     /// This is a new IID. An object that does not implement this version fails the cast with
     /// InvalidCastException instead of exposing the extra members.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x1040), Guid("2E637487-872F-40D6-A725-4B4B9E25D1C0")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("2E637487-872F-40D6-A725-4B4B9E25D1C0")]
     public interface ITimeActivity5 : ITimeActivity4
     {
         /// <summary>

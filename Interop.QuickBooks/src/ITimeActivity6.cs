@@ -8,7 +8,7 @@ namespace QuickBooks
     /// This is the third IID in the chain. Casting to it queries this Guid, so an object that
     /// implements only ITimeActivity5 is rejected.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x1040), Guid("F341D8E2-B756-4E33-AC5F-58D7B3C36CB9")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("F341D8E2-B756-4E33-AC5F-58D7B3C36CB9")]
     public interface ITimeActivity6 : ITimeActivity5
     {
         /// <summary>

@@ -5,11 +5,11 @@ namespace QuickBooks
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Flags 0x1040 combine dual (0x40) and dispatchable (0x1000). A ComImport interface's vtable
+    /// The flags combine dual and dispatchable. A ComImport interface's vtable
     /// holds only the members declared in it, so this declaration order sets the slot order for
     /// early-bound calls, and reordering breaks them.
     /// </summary>
-    [Guid("B0F1E552-7A10-436B-BCE8-F26FF4DAEA2E"), TypeLibType((short) 0x1040), ComImport]
+    [Guid("B0F1E552-7A10-436B-BCE8-F26FF4DAEA2E"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), ComImport]
     public interface IToDosFilter2 : IToDosFilter
     {
         [DispId(100)]
@@ -22,10 +22,7 @@ namespace QuickBooks
         [DispId(0x67)]
         bool FreeSort { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x67)] get; [DispId(0x67)] [param: In] [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
-        /// <summary>
-        /// 104 and 0x68 are the same dispatch id, only written differently.
-        /// </summary>
-        [DispId(104)]
+        [DispId(0x68)]
         StateCriteria HiddenCrit { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall), DispId(0x68)] get; }
 
         [DispId(2)]
@@ -61,7 +58,7 @@ namespace QuickBooks
     /// This is dispatch-only, so the source calls these handlers by DispId. The ids 1–4 must stay
     /// as they are; declaration order does not matter here.
     /// </summary>
-    [Guid("DD42EA21-F8EF-11D2-9E62-00104BD190D5"), TypeLibType((short) 0x1000), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), ComImport]
+    [Guid("DD42EA21-F8EF-11D2-9E62-00104BD190D5"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), ComImport]
     public interface ITransactionEvents
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
