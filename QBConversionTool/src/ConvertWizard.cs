@@ -18,7 +18,7 @@ namespace QBConversionTool
         // Set once the status screen shows, so that the conversion's end can close it
         private ManualResetEvent statusShown = new ManualResetEvent(false);
 
-        public delegate bool DelegateWithParameters();
+        public delegate bool ConvertStepDelegate();
         private EngineConnect engConnect;
         private static int installedQBVersionsCount;
         public bool m_bRes;
@@ -252,26 +252,25 @@ namespace QBConversionTool
 
                 case WizardScreenID.Confirm:
                     {
-                        DelegateWithParameters del = new DelegateWithParameters(engConnect.DoConvertStep);
+                        ConvertStepDelegate del = new ConvertStepDelegate(engConnect.DoConvertStep);
 
                         //call here convert
                         del.BeginInvoke(new AsyncCallback(CallBack), null);
                         return WizardScreenID.Status;
                     }
             }
-            return (WizardScreenID)screenID + 1;
+            return screenID + 1;
         }
 
         private void CallBack(IAsyncResult ar)
         {
             AsyncResult result = (AsyncResult)ar;
-            DelegateWithParameters del = (DelegateWithParameters)result.AsyncDelegate;
+            ConvertStepDelegate del = (ConvertStepDelegate)result.AsyncDelegate;
             m_bRes = del.EndInvoke(ar);
             statusShown.WaitOne();
             if (m_bRes)
             {
-                WizardScreenID wizID = WizardScreenID.Complete;
-                ShowScreen(wizID);
+                ShowScreen(WizardScreenID.Complete);
             }
             else
             {

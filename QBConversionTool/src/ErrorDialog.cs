@@ -162,10 +162,9 @@ namespace QBConversionTool
         //The additional height that gets added to some dialogs
         private const int ADDITIONAL_HEIGHT_LIST_LIMIT_ERROR = 50;
         /// <summary>
-        /// Despite its name, this is used only for the Peachtree connection error, whose solution
-        /// text is the longest.
+        /// The Peachtree connection error's solution text is the longest.
         /// </summary>
-        private const int ADDITIONAL_HEIGHT_LIST_LIMIT_PT_CONNECT_ERROR = 170;
+        private const int ADDITIONAL_HEIGHT_PT_CONNECT_ERROR = 170;
         /// <summary>
         /// The initial message also uses this to grow the form.
         /// </summary>
@@ -268,8 +267,8 @@ namespace QBConversionTool
                 case ErrorMessage.PT_CONNECT_ERROR:
                     labelProblem.Text = PT_CONNECT_PR;
                     labelSolution.Text = PT_CONNECT_SL;
-                    this.Height += ADDITIONAL_HEIGHT_LIST_LIMIT_PT_CONNECT_ERROR;
-                    labelSolution.Height += ADDITIONAL_HEIGHT_LIST_LIMIT_PT_CONNECT_ERROR;
+                    this.Height += ADDITIONAL_HEIGHT_PT_CONNECT_ERROR;
+                    labelSolution.Height += ADDITIONAL_HEIGHT_PT_CONNECT_ERROR;
                     break;
 
                 case ErrorMessage.MISSING_SHELL_OR_LGB_FILE_ERROR:

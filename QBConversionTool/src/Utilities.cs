@@ -169,8 +169,7 @@ namespace QBConversionTool
 			// required size, which is non-zero, so no exception is raised.
 			StringBuilder shortName = new StringBuilder(256);
 			int bufferSize = shortName.Capacity;
-			int
-				result = GetShortPathName(longName, shortName, bufferSize);
+			int result = GetShortPathName(longName, shortName, bufferSize);
 			if (result == 0)
 			{
 				throw new Win32Exception(
@@ -195,8 +194,7 @@ namespace QBConversionTool
 			// Same rule as getShortPathName with a 512 character buffer.
 			StringBuilder longName = new StringBuilder(512);
 			int bufferSize = longName.Capacity;
-			int
-				result = GetLongPathName(shortName, longName, bufferSize);
+			int result = GetLongPathName(shortName, longName, bufferSize);
 			if (result == 0)
 			{
 				throw new Win32Exception(
@@ -274,7 +272,7 @@ namespace QBConversionTool
 				StringBuilder sb = new StringBuilder(260);
 				// A non-zero HRESULT shows the error dialog and returns an empty string instead of
 				// throwing.
-				int nFolderValue = NativeMethods.SHGetFolderPathA(IntPtr.Zero, 46, IntPtr.Zero, 0, sb);
+				int nFolderValue = NativeMethods.SHGetFolderPathA(IntPtr.Zero, (int)Environment.SpecialFolder.CommonDocuments, IntPtr.Zero, 0, sb);
 				if (nFolderValue != 0)
 				{
 					ErrorDialog err = new ErrorDialog();
@@ -443,7 +441,7 @@ namespace QBConversionTool
 			Process[] procs = Process.GetProcessesByName("qbw32");
 			for (int i = 0; i < procs.Length; i++)
 			{
-				int hWnd = Utilities.FindWindow("MauiFrame", (IntPtr)0);
+				int hWnd = Utilities.FindWindow("MauiFrame", IntPtr.Zero);
 				if ((IntPtr)hWnd != IntPtr.Zero)
 				{
 					StringBuilder buf = new StringBuilder(100);
@@ -479,7 +477,7 @@ namespace QBConversionTool
 		}
 
 		/************************************************************
-		 * METHOD:  SetupQBCOmpanyFile()
+		 * METHOD:  SetupQBCompanyFile()
 		 * ARGS: the WizardData
 		 * RETURNS: true if success, false otherwise
 		 * PURPOSE: Copies the SS shell file into place
@@ -566,8 +564,7 @@ namespace QBConversionTool
 			if ((fileAtt & FileAttributes.ReadOnly) != 0)
 			{
 				//remove readOnly flag;
-				FileAttributes fullAtt = new FileAttributes();
-				fullAtt = FileAttributes.Hidden | FileAttributes.System | FileAttributes.Directory | FileAttributes.Archive |
+				FileAttributes fullAtt = FileAttributes.Hidden | FileAttributes.System | FileAttributes.Directory | FileAttributes.Archive |
 				FileAttributes.Device | FileAttributes.Normal | FileAttributes.Temporary | FileAttributes.SparseFile |
 				FileAttributes.ReparsePoint | FileAttributes.Compressed | FileAttributes.Offline | FileAttributes.NotContentIndexed |
 				FileAttributes.Encrypted;
@@ -1054,8 +1051,7 @@ namespace QBConversionTool
 		//converts from aborted converting string to a error message
 		public static ErrorDialog.ErrorMessage AbortStringToErrorMessage(string abortString)
 		{
-			string converted = abortString;
-			switch (converted)
+			switch (abortString)
 			{
 				// Codes 10001-10009 map to the standard messages and 10011-10019 to the ES
 				// variants, except customer, accounts, employees, vendor and class, which share
@@ -1114,7 +1110,7 @@ namespace QBConversionTool
 		}
 
 		/************************************************************
-		 * METHOD:  registerTypeLib()
+		 * METHOD:  RegisterTypelib()
 		 * ARGS: fullPath: the path to type lib, data: the wizard data
 		 * RETURNS: none
 		 * PURPOSE: registers a COM library on the system
@@ -1125,7 +1121,7 @@ namespace QBConversionTool
 		//these are needed to do registration of the qbwoa tlb
 		private static void RegisterTypelib(string path, ref WizardData data)
 		{
-			IntPtr TypeLib = new IntPtr(0);
+			IntPtr TypeLib = IntPtr.Zero;
 			int errNumber = 0;
 
 			// Load failures are only logged, so TypeLib may still be zero here and RegisterTypeLib
@@ -1184,7 +1180,7 @@ namespace QBConversionTool
 		//Unregisters the type library
 		private static void UnRegisterTypeLib(string path, ref WizardData data)
 		{
-			IntPtr Typelib = new IntPtr(0);
+			IntPtr Typelib = IntPtr.Zero;
 			int errNumber = 0;
 
 			LoadTypeLib(path, ref data, ref Typelib);
@@ -1201,7 +1197,7 @@ namespace QBConversionTool
 					throw new Exception("Error unregistering QuickBooks type library");
 				}
 
-				IntPtr ptrToTypeLibAttr = new IntPtr(0);
+				IntPtr ptrToTypeLibAttr = IntPtr.Zero;
 				qbTypeLib.GetLibAttr(out ptrToTypeLibAttr);
 
 				System.Runtime.InteropServices.ComTypes.TYPELIBATTR TypeLibAttr = (System.Runtime.InteropServices.ComTypes.TYPELIBATTR)Marshal.PtrToStructure(ptrToTypeLibAttr,
